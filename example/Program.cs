@@ -18,12 +18,14 @@ static class Program {
 		Console.WriteLine ($"Resolution of FHD: {QualitySelector.GetResolution (camera, Quality.Fhd)}, of UHD: {QualitySelector.GetResolution (camera, Quality.Uhd)?.ToString () ?? "none"}");
 		Console.WriteLine ("Selector: " + QualitySelector.FromOrderedList (new [] { Quality.Fhd, Quality.Hd }, FallbackStrategy.HigherQualityOrLowerThan (Quality.Sd)));
 		Console.WriteLine ("Selector: " + QualitySelector.From (Quality.Uhd, FallbackStrategy.LowerQualityThan (Quality.Uhd)));
+		Console.WriteLine ($"Selectors: {QualitySelector.From (Quality.Hd)}, {QualitySelector.FromOrderedList (new [] { Quality.Sd })}");
 		Console.WriteLine ("Fallback strategies: " + string.Join (", ", FallbackStrategy.HigherQualityOrLowerThan (Quality.Sd), FallbackStrategy.HigherQualityThan (Quality.Sd), FallbackStrategy.LowerQualityOrHigherThan (Quality.Fhd), FallbackStrategy.LowerQualityThan (Quality.Fhd)));
 
 		var capabilities = Java.Lang.Object.GetObject<IVideoCapabilities> (Recorder.GetVideoCapabilities (camera), JniHandleOwnership.TransferLocalRef);
 		Console.WriteLine ("Dynamic ranges: " + string.Join (", ", capabilities.SupportedDynamicRanges));
 		Console.WriteLine ("Qualities in SDR: " + string.Join (", ", capabilities.GetSupportedQualities (DynamicRange.Sdr)));
 		Console.WriteLine ("Qualities in HLG 10-bit: " + (string.Join (", ", capabilities.GetSupportedQualities (DynamicRange.Hlg10Bit)) is var hdr && hdr.Length > 0 ? hdr : "none"));
+		Console.WriteLine ($"FHD supported in SDR: {capabilities.IsQualitySupported (Quality.Fhd, DynamicRange.Sdr)}; ranges of Empty: {IVideoCapabilities.Empty.SupportedDynamicRanges.Count}");
 		Console.WriteLine ("Highest quality for 1600x900: " + capabilities.FindHighestSupportedQualityFor (new Android.Util.Size (1600, 900), DynamicRange.Sdr));
 		Console.WriteLine ("Quality to resolution: " + string.Join (", ", QualitySelector.GetQualityToResolutionMap (capabilities, DynamicRange.Sdr).Select (e => $"{e.Key}={e.Value}")));
 
@@ -43,5 +45,8 @@ static class Program {
 		Console.WriteLine ($"Resumed: {recording}");
 		recording.Stop ();
 		Console.WriteLine ($"Stopped: {recording}, closed: {recording.IsClosed}");
+		recording.Close ();
+		var asOutputOptions = Java.Lang.Object.GetObject<OutputOptions> (Recorder.NewFileOutputOptions (new Java.IO.File ("/sdcard/Movies/other.mp4"), fileSizeLimit: 1 << 20), JniHandleOwnership.TransferLocalRef);
+		Console.WriteLine ($"Read as OutputOptions: size limit={asOutputOptions.FileSizeLimit}, duration limit={asOutputOptions.DurationLimitMillis}");
 	}
 }
