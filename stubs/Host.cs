@@ -30,32 +30,33 @@ namespace StandIn {
 			return JNIEnv.NewReference (new CameraObject ("standin/CameraVideoCapabilities", camera.Qualities, camera.DynamicRanges), false);
 		}
 
-		static IntPtr Options (string className, long durationLimitMillis, long fileSizeLimit, global::Android.Locations.Location location, params (string key, global::Java.Lang.Object value) [] values)
+		static object Target (global::Java.Lang.Object value) => value == null ? null : JNIEnv.Target (value.Handle);
+
+		static IntPtr Options (string className, long durationLimitMillis, long fileSizeLimit, global::Android.Locations.Location location, params (string key, object value) [] values)
 		{
 			var options = new OutputOptionsObject (JavaLibrary.Video + className);
 			options.Values ["getDurationLimitMillis.()J"] = durationLimitMillis;
 			options.Values ["getFileSizeLimit.()J"] = fileSizeLimit;
-			foreach (var (key, value) in values.Append (("getLocation.()Landroid/location/Location;", location)))
-				options.Values [key] = value == null ? null : JNIEnv.Target (value.Handle);
+			options.Values ["getLocation.()Landroid/location/Location;"] = Target (location);
+			foreach (var (key, value) in values)
+				options.Values [key] = value;
 			return JNIEnv.NewReference (options, false);
 		}
 
 		public static IntPtr NewFileOutputOptions (global::Java.IO.File file, long durationLimitMillis = 0, long fileSizeLimit = 0, global::Android.Locations.Location location = null) =>
-			Options ("FileOutputOptions", durationLimitMillis, fileSizeLimit, location, ("getFile.()Ljava/io/File;", file));
+			Options ("FileOutputOptions", durationLimitMillis, fileSizeLimit, location, ("getFile.()Ljava/io/File;", Target (file)));
 
 		public static IntPtr NewFileDescriptorOutputOptions (global::Android.OS.ParcelFileDescriptor parcelFileDescriptor, long durationLimitMillis = 0, long fileSizeLimit = 0, global::Android.Locations.Location location = null) =>
-			Options ("FileDescriptorOutputOptions", durationLimitMillis, fileSizeLimit, location, ("getParcelFileDescriptor.()Landroid/os/ParcelFileDescriptor;", parcelFileDescriptor));
+			Options ("FileDescriptorOutputOptions", durationLimitMillis, fileSizeLimit, location, ("getParcelFileDescriptor.()Landroid/os/ParcelFileDescriptor;", Target (parcelFileDescriptor)));
 
 		/// <summary>Options without content values get MediaStoreOutputOptions.EMPTY_CONTENT_VALUES.</summary>
 		public static IntPtr NewMediaStoreOutputOptions (global::Android.Content.ContentResolver contentResolver, global::Android.Net.Uri collectionUri, global::Android.Content.ContentValues contentValues = null, long durationLimitMillis = 0, long fileSizeLimit = 0, global::Android.Locations.Location location = null)
 		{
-			var handle = Options ("MediaStoreOutputOptions", durationLimitMillis, fileSizeLimit, location, ("getContentResolver.()Landroid/content/ContentResolver;", contentResolver), ("getCollectionUri.()Landroid/net/Uri;", collectionUri), ("getContentValues.()Landroid/content/ContentValues;", contentValues));
-			if (contentValues == null)
-				((OutputOptionsObject) JNIEnv.Target (handle)).Values ["getContentValues.()Landroid/content/ContentValues;"] = JavaClass.ForName (JavaLibrary.Video + "MediaStoreOutputOptions").Fields ["EMPTY_CONTENT_VALUES.Landroid/content/ContentValues;"];
-			return handle;
+			var emptyContentValues = JavaClass.ForName (JavaLibrary.Video + "MediaStoreOutputOptions").Fields ["EMPTY_CONTENT_VALUES.Landroid/content/ContentValues;"];
+			return Options ("MediaStoreOutputOptions", durationLimitMillis, fileSizeLimit, location, ("getContentResolver.()Landroid/content/ContentResolver;", Target (contentResolver)), ("getCollectionUri.()Landroid/net/Uri;", Target (collectionUri)), ("getContentValues.()Landroid/content/ContentValues;", Target (contentValues) ?? emptyContentValues));
 		}
 
 		public static IntPtr Start (global::Java.Lang.Object outputOptions, bool persistent = false) =>
-			JNIEnv.NewReference (new RecordingObject ((OutputOptionsObject) JNIEnv.Target (outputOptions.Handle), persistent), false);
+			JNIEnv.NewReference (new RecordingObject ((OutputOptionsObject) Target (outputOptions), persistent), false);
 	}
 }

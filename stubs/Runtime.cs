@@ -128,8 +128,9 @@ namespace Android.Runtime {
 			string key = name + "." + signature;
 			if (((JavaClass) Target (klass)).Find (key) == null)
 				throw new MissingMethodException (key);
-			methodKeys.Add (key);
-			return new IntPtr (methodKeys.Count);
+			if (!methodKeys.Contains (key))
+				methodKeys.Add (key);
+			return new IntPtr (methodKeys.IndexOf (key) + 1);
 		}
 
 		public static unsafe IntPtr CallObjectMethod (IntPtr handle, IntPtr methodId) => CallObjectMethod (handle, methodId, null);
