@@ -135,7 +135,7 @@ namespace AndroidX.Camera.Video {
 				// non-null implementation that is not a Java.Lang.Object throws
 				// InvalidCastException.
 				__args [0] = new JniArgumentValue ((videoCapabilities == null) ? IntPtr.Zero : ((global::Java.Lang.Object) videoCapabilities).Handle);
-				__args [1] = new JniArgumentValue ((dynamicRange == null) ? IntPtr.Zero : ((global::Java.Lang.Object) dynamicRange).Handle);
+				__args [1] = new JniArgumentValue ((dynamicRange == null) ? IntPtr.Zero : dynamicRange.Handle);
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 				// Returns the Java map as an IDictionary from Quality to Size, with the result
 				// taking ownership of the local reference.

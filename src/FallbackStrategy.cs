@@ -38,10 +38,10 @@ namespace AndroidX.Camera.Video {
 		public static unsafe global::AndroidX.Camera.Video.FallbackStrategy HigherQualityOrLowerThan (global::AndroidX.Camera.Video.Quality p0)
 		{
 			try {
-			  global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
-			  __args [0] = new global::Java.Interop.JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			  var __rm = _members.StaticMethods.InvokeObjectMethod ("higherQualityOrLowerThan.(Landroidx/camera/video/Quality;)Landroidx/camera/video/FallbackStrategy;", __args);
-			    return global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Video.FallbackStrategy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
+				__args [0] = new global::Java.Interop.JniArgumentValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
+				var __rm = _members.StaticMethods.InvokeObjectMethod ("higherQualityOrLowerThan.(Landroidx/camera/video/Quality;)Landroidx/camera/video/FallbackStrategy;", __args);
+				return global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Video.FallbackStrategy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				GC.KeepAlive (p0);
 			}
@@ -52,10 +52,10 @@ namespace AndroidX.Camera.Video {
 		public static unsafe global::AndroidX.Camera.Video.FallbackStrategy HigherQualityThan (global::AndroidX.Camera.Video.Quality p0)
 		{
 			try {
-			  global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
-			  __args [0] = new global::Java.Interop.JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			  var __rm = _members.StaticMethods.InvokeObjectMethod ("higherQualityThan.(Landroidx/camera/video/Quality;)Landroidx/camera/video/FallbackStrategy;", __args);
-			    return global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Video.FallbackStrategy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
+				__args [0] = new global::Java.Interop.JniArgumentValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
+				var __rm = _members.StaticMethods.InvokeObjectMethod ("higherQualityThan.(Landroidx/camera/video/Quality;)Landroidx/camera/video/FallbackStrategy;", __args);
+				return global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Video.FallbackStrategy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				GC.KeepAlive (p0);
 			}
@@ -66,10 +66,10 @@ namespace AndroidX.Camera.Video {
 		public static unsafe global::AndroidX.Camera.Video.FallbackStrategy LowerQualityOrHigherThan (global::AndroidX.Camera.Video.Quality p0)
 		{
 			try {
-			  global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
-			  __args [0] = new global::Java.Interop.JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			  var __rm = _members.StaticMethods.InvokeObjectMethod ("lowerQualityOrHigherThan.(Landroidx/camera/video/Quality;)Landroidx/camera/video/FallbackStrategy;", __args);
-			    return global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Video.FallbackStrategy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
+				__args [0] = new global::Java.Interop.JniArgumentValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
+				var __rm = _members.StaticMethods.InvokeObjectMethod ("lowerQualityOrHigherThan.(Landroidx/camera/video/Quality;)Landroidx/camera/video/FallbackStrategy;", __args);
+				return global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Video.FallbackStrategy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				GC.KeepAlive (p0);
 			}
@@ -80,10 +80,10 @@ namespace AndroidX.Camera.Video {
 		public static unsafe global::AndroidX.Camera.Video.FallbackStrategy LowerQualityThan (global::AndroidX.Camera.Video.Quality p0)
 		{
 			try {
-			  global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
-			  __args [0] = new global::Java.Interop.JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			  var __rm = _members.StaticMethods.InvokeObjectMethod ("lowerQualityThan.(Landroidx/camera/video/Quality;)Landroidx/camera/video/FallbackStrategy;", __args);
-			    return global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Video.FallbackStrategy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
+				__args [0] = new global::Java.Interop.JniArgumentValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
+				var __rm = _members.StaticMethods.InvokeObjectMethod ("lowerQualityThan.(Landroidx/camera/video/Quality;)Landroidx/camera/video/FallbackStrategy;", __args);
+				return global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Video.FallbackStrategy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				GC.KeepAlive (p0);
 			}

@@ -44,8 +44,8 @@ namespace AndroidX.Camera.Video {
 			const string __id = "findHighestSupportedQualityFor.(Landroid/util/Size;Landroidx/camera/core/DynamicRange;)Landroidx/camera/video/Quality;";
 			try {
 				global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [2];
-				__args [0] = new global::Java.Interop.JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-				__args [1] = new global::Java.Interop.JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+				__args [0] = new global::Java.Interop.JniArgumentValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
+				__args [1] = new global::Java.Interop.JniArgumentValue ((p1 == null) ? IntPtr.Zero : p1.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Video.Quality> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -137,7 +137,7 @@ namespace AndroidX.Camera.Video {
 			get {
 				if (id_getSupportedDynamicRanges == IntPtr.Zero)
 					id_getSupportedDynamicRanges = JNIEnv.GetMethodID (class_ref, "getSupportedDynamicRanges", "()Ljava/util/Set;");
-				return global::Android.Runtime.JavaSet<global::AndroidX.Camera.Core.DynamicRange>.FromJniHandle (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getSupportedDynamicRanges), JniHandleOwnership.TransferLocalRef);
+				return global::Android.Runtime.JavaSet<global::AndroidX.Camera.Core.DynamicRange>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getSupportedDynamicRanges), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -164,8 +164,8 @@ namespace AndroidX.Camera.Video {
 			if (id_getSupportedQualities_Landroidx_camera_core_DynamicRange_ == IntPtr.Zero)
 				id_getSupportedQualities_Landroidx_camera_core_DynamicRange_ = JNIEnv.GetMethodID (class_ref, "getSupportedQualities", "(Landroidx/camera/core/DynamicRange;)Ljava/util/List;");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			return global::Android.Runtime.JavaList<global::AndroidX.Camera.Video.Quality>.FromJniHandle (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getSupportedQualities_Landroidx_camera_core_DynamicRange_, __args), JniHandleOwnership.TransferLocalRef);
+			__args [0] = new JValue (p0 == null ? IntPtr.Zero : p0.Handle);
+			return global::Android.Runtime.JavaList<global::AndroidX.Camera.Video.Quality>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getSupportedQualities_Landroidx_camera_core_DynamicRange_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_isQualitySupported_Landroidx_camera_video_Quality_Landroidx_camera_core_DynamicRange_;
@@ -192,9 +192,9 @@ namespace AndroidX.Camera.Video {
 			if (id_isQualitySupported_Landroidx_camera_video_Quality_Landroidx_camera_core_DynamicRange_ == IntPtr.Zero)
 				id_isQualitySupported_Landroidx_camera_video_Quality_Landroidx_camera_core_DynamicRange_ = JNIEnv.GetMethodID (class_ref, "isQualitySupported", "(Landroidx/camera/video/Quality;Landroidx/camera/core/DynamicRange;)Z");
 			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			__args [1] = new JValue (p1 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
-			return JNIEnv.CallBooleanMethod (((global::Java.Lang.Object) this).Handle, id_isQualitySupported_Landroidx_camera_video_Quality_Landroidx_camera_core_DynamicRange_, __args);
+			__args [0] = new JValue (p0 == null ? IntPtr.Zero : p0.Handle);
+			__args [1] = new JValue (p1 == null ? IntPtr.Zero : p1.Handle);
+			return JNIEnv.CallBooleanMethod (Handle, id_isQualitySupported_Landroidx_camera_video_Quality_Landroidx_camera_core_DynamicRange_, __args);
 		}
 
 	}
