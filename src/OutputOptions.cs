@@ -54,8 +54,7 @@ namespace AndroidX.Camera.Video {
 			[Register ("getDurationLimitMillis", "()J", "GetGetDurationLimitMillisHandler")]
 			get {
 			const string __id = "getDurationLimitMillis.()J";
-				var __rm = _members.InstanceMethods.InvokeVirtualInt64Method (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt64Method (__id, this, null);
 			}
 		}
 
@@ -80,8 +79,7 @@ namespace AndroidX.Camera.Video {
 			[Register ("getFileSizeLimit", "()J", "GetGetFileSizeLimitHandler")]
 			get {
 			const string __id = "getFileSizeLimit.()J";
-				var __rm = _members.InstanceMethods.InvokeVirtualInt64Method (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt64Method (__id, this, null);
 			}
 		}
 
