@@ -35,57 +35,57 @@ namespace AndroidX.Camera.Video {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='androidx.camera.video']/class[@name='FallbackStrategy']/method[@name='higherQualityOrLowerThan' and count(parameter)=1 and parameter[1][@type='androidx.camera.video.Quality']]"
 		[Register ("higherQualityOrLowerThan", "(Landroidx/camera/video/Quality;)Landroidx/camera/video/FallbackStrategy;", "")]
-		public static unsafe global::AndroidX.Camera.Video.FallbackStrategy HigherQualityOrLowerThan (global::AndroidX.Camera.Video.Quality p0)
+		public static unsafe global::AndroidX.Camera.Video.FallbackStrategy HigherQualityOrLowerThan (global::AndroidX.Camera.Video.Quality quality)
 		{
 			try {
 				global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
-				__args [0] = new global::Java.Interop.JniArgumentValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
+				__args [0] = new global::Java.Interop.JniArgumentValue ((quality == null) ? IntPtr.Zero : quality.Handle);
 				var __rm = _members.StaticMethods.InvokeObjectMethod ("higherQualityOrLowerThan.(Landroidx/camera/video/Quality;)Landroidx/camera/video/FallbackStrategy;", __args);
 				return global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Video.FallbackStrategy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
-				GC.KeepAlive (p0);
+				GC.KeepAlive (quality);
 			}
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='androidx.camera.video']/class[@name='FallbackStrategy']/method[@name='higherQualityThan' and count(parameter)=1 and parameter[1][@type='androidx.camera.video.Quality']]"
 		[Register ("higherQualityThan", "(Landroidx/camera/video/Quality;)Landroidx/camera/video/FallbackStrategy;", "")]
-		public static unsafe global::AndroidX.Camera.Video.FallbackStrategy HigherQualityThan (global::AndroidX.Camera.Video.Quality p0)
+		public static unsafe global::AndroidX.Camera.Video.FallbackStrategy HigherQualityThan (global::AndroidX.Camera.Video.Quality quality)
 		{
 			try {
 				global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
-				__args [0] = new global::Java.Interop.JniArgumentValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
+				__args [0] = new global::Java.Interop.JniArgumentValue ((quality == null) ? IntPtr.Zero : quality.Handle);
 				var __rm = _members.StaticMethods.InvokeObjectMethod ("higherQualityThan.(Landroidx/camera/video/Quality;)Landroidx/camera/video/FallbackStrategy;", __args);
 				return global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Video.FallbackStrategy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
-				GC.KeepAlive (p0);
+				GC.KeepAlive (quality);
 			}
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='androidx.camera.video']/class[@name='FallbackStrategy']/method[@name='lowerQualityOrHigherThan' and count(parameter)=1 and parameter[1][@type='androidx.camera.video.Quality']]"
 		[Register ("lowerQualityOrHigherThan", "(Landroidx/camera/video/Quality;)Landroidx/camera/video/FallbackStrategy;", "")]
-		public static unsafe global::AndroidX.Camera.Video.FallbackStrategy LowerQualityOrHigherThan (global::AndroidX.Camera.Video.Quality p0)
+		public static unsafe global::AndroidX.Camera.Video.FallbackStrategy LowerQualityOrHigherThan (global::AndroidX.Camera.Video.Quality quality)
 		{
 			try {
 				global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
-				__args [0] = new global::Java.Interop.JniArgumentValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
+				__args [0] = new global::Java.Interop.JniArgumentValue ((quality == null) ? IntPtr.Zero : quality.Handle);
 				var __rm = _members.StaticMethods.InvokeObjectMethod ("lowerQualityOrHigherThan.(Landroidx/camera/video/Quality;)Landroidx/camera/video/FallbackStrategy;", __args);
 				return global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Video.FallbackStrategy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
-				GC.KeepAlive (p0);
+				GC.KeepAlive (quality);
 			}
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='androidx.camera.video']/class[@name='FallbackStrategy']/method[@name='lowerQualityThan' and count(parameter)=1 and parameter[1][@type='androidx.camera.video.Quality']]"
 		[Register ("lowerQualityThan", "(Landroidx/camera/video/Quality;)Landroidx/camera/video/FallbackStrategy;", "")]
-		public static unsafe global::AndroidX.Camera.Video.FallbackStrategy LowerQualityThan (global::AndroidX.Camera.Video.Quality p0)
+		public static unsafe global::AndroidX.Camera.Video.FallbackStrategy LowerQualityThan (global::AndroidX.Camera.Video.Quality quality)
 		{
 			try {
 				global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
-				__args [0] = new global::Java.Interop.JniArgumentValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
+				__args [0] = new global::Java.Interop.JniArgumentValue ((quality == null) ? IntPtr.Zero : quality.Handle);
 				var __rm = _members.StaticMethods.InvokeObjectMethod ("lowerQualityThan.(Landroidx/camera/video/Quality;)Landroidx/camera/video/FallbackStrategy;", __args);
 				return global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Video.FallbackStrategy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
-				GC.KeepAlive (p0);
+				GC.KeepAlive (quality);
 			}
 		}
 

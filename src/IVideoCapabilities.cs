@@ -17,7 +17,7 @@ namespace AndroidX.Camera.Video {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='androidx.camera.video']/interface[@name='VideoCapabilities']/method[@name='getSupportedQualities' and count(parameter)=1 and parameter[1][@type='androidx.camera.core.DynamicRange']]"
 		[Register ("getSupportedQualities", "(Landroidx/camera/core/DynamicRange;)Ljava/util/List;", "GetGetSupportedQualities_Landroidx_camera_core_DynamicRange_Handler:AndroidX.Camera.Video.IVideoCapabilitiesInvoker, Xamarin.AndroidX.Camera.Video")]
-		System.Collections.Generic.IList<global::AndroidX.Camera.Video.Quality> GetSupportedQualities (global::AndroidX.Camera.Core.DynamicRange p0);
+		System.Collections.Generic.IList<global::AndroidX.Camera.Video.Quality> GetSupportedQualities (global::AndroidX.Camera.Core.DynamicRange dynamicRange);
 
 		private static Delegate cb_findHighestSupportedQualityFor_Landroid_util_Size_Landroidx_camera_core_DynamicRange_;
 #pragma warning disable 0169
@@ -39,24 +39,24 @@ namespace AndroidX.Camera.Video {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='androidx.camera.video']/interface[@name='VideoCapabilities']/method[@name='findHighestSupportedQualityFor' and count(parameter)=2 and parameter[1][@type='android.util.Size'] and parameter[2][@type='androidx.camera.core.DynamicRange']]"
 		[Register ("findHighestSupportedQualityFor", "(Landroid/util/Size;Landroidx/camera/core/DynamicRange;)Landroidx/camera/video/Quality;", "GetFindHighestSupportedQualityFor_Landroid_util_Size_Landroidx_camera_core_DynamicRange_Handler:AndroidX.Camera.Video.IVideoCapabilities, Xamarin.AndroidX.Camera.Video")]
-		unsafe global::AndroidX.Camera.Video.Quality FindHighestSupportedQualityFor (global::Android.Util.Size p0, global::AndroidX.Camera.Core.DynamicRange p1)
+		unsafe global::AndroidX.Camera.Video.Quality FindHighestSupportedQualityFor (global::Android.Util.Size size, global::AndroidX.Camera.Core.DynamicRange dynamicRange)
 		{
 			const string __id = "findHighestSupportedQualityFor.(Landroid/util/Size;Landroidx/camera/core/DynamicRange;)Landroidx/camera/video/Quality;";
 			try {
 				global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [2];
-				__args [0] = new global::Java.Interop.JniArgumentValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
-				__args [1] = new global::Java.Interop.JniArgumentValue ((p1 == null) ? IntPtr.Zero : p1.Handle);
+				__args [0] = new global::Java.Interop.JniArgumentValue ((size == null) ? IntPtr.Zero : size.Handle);
+				__args [1] = new global::Java.Interop.JniArgumentValue ((dynamicRange == null) ? IntPtr.Zero : dynamicRange.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Video.Quality> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
-				GC.KeepAlive (p0);
-				GC.KeepAlive (p1);
+				GC.KeepAlive (size);
+				GC.KeepAlive (dynamicRange);
 			}
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='androidx.camera.video']/interface[@name='VideoCapabilities']/method[@name='isQualitySupported' and count(parameter)=2 and parameter[1][@type='androidx.camera.video.Quality'] and parameter[2][@type='androidx.camera.core.DynamicRange']]"
 		[Register ("isQualitySupported", "(Landroidx/camera/video/Quality;Landroidx/camera/core/DynamicRange;)Z", "GetIsQualitySupported_Landroidx_camera_video_Quality_Landroidx_camera_core_DynamicRange_Handler:AndroidX.Camera.Video.IVideoCapabilitiesInvoker, Xamarin.AndroidX.Camera.Video")]
-		bool IsQualitySupported (global::AndroidX.Camera.Video.Quality p0, global::AndroidX.Camera.Core.DynamicRange p1);
+		bool IsQualitySupported (global::AndroidX.Camera.Video.Quality quality, global::AndroidX.Camera.Core.DynamicRange dynamicRange);
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='androidx.camera.video']/interface[@name='VideoCapabilities']/field[@name='EMPTY']"
 		[Register ("EMPTY")]
@@ -111,9 +111,9 @@ namespace AndroidX.Camera.Video {
 
 		public IVideoCapabilitiesInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
-			IntPtr __llocal_ref = JNIEnv.GetObjectClass (Handle);
-			class_ref = JNIEnv.NewGlobalRef (__llocal_ref);
-			JNIEnv.DeleteLocalRef (__llocal_ref);
+			IntPtr __local_ref = JNIEnv.GetObjectClass (Handle);
+			class_ref = JNIEnv.NewGlobalRef (__local_ref);
+			JNIEnv.DeleteLocalRef (__local_ref);
 		}
 
 		static Delegate cb_getSupportedDynamicRanges;
@@ -150,21 +150,21 @@ namespace AndroidX.Camera.Video {
 			return cb_getSupportedQualities_Landroidx_camera_core_DynamicRange_;
 		}
 
-		static IntPtr n_GetSupportedQualities_Landroidx_camera_core_DynamicRange_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static IntPtr n_GetSupportedQualities_Landroidx_camera_core_DynamicRange_ (IntPtr jnienv, IntPtr native__this, IntPtr native_dynamicRange)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Video.IVideoCapabilities> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			var p0 = global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Core.DynamicRange> (native_p0, JniHandleOwnership.DoNotTransfer)!;
-			return global::Android.Runtime.JavaList<global::AndroidX.Camera.Video.Quality>.ToLocalJniHandle (__this.GetSupportedQualities (p0));
+			var dynamicRange = global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Core.DynamicRange> (native_dynamicRange, JniHandleOwnership.DoNotTransfer)!;
+			return global::Android.Runtime.JavaList<global::AndroidX.Camera.Video.Quality>.ToLocalJniHandle (__this.GetSupportedQualities (dynamicRange));
 		}
 #pragma warning restore 0169
 
 		IntPtr id_getSupportedQualities_Landroidx_camera_core_DynamicRange_;
-		public unsafe System.Collections.Generic.IList<global::AndroidX.Camera.Video.Quality> GetSupportedQualities (global::AndroidX.Camera.Core.DynamicRange p0)
+		public unsafe System.Collections.Generic.IList<global::AndroidX.Camera.Video.Quality> GetSupportedQualities (global::AndroidX.Camera.Core.DynamicRange dynamicRange)
 		{
 			if (id_getSupportedQualities_Landroidx_camera_core_DynamicRange_ == IntPtr.Zero)
 				id_getSupportedQualities_Landroidx_camera_core_DynamicRange_ = JNIEnv.GetMethodID (class_ref, "getSupportedQualities", "(Landroidx/camera/core/DynamicRange;)Ljava/util/List;");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : p0.Handle);
+			__args [0] = new JValue (dynamicRange == null ? IntPtr.Zero : dynamicRange.Handle);
 			return global::Android.Runtime.JavaList<global::AndroidX.Camera.Video.Quality>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getSupportedQualities_Landroidx_camera_core_DynamicRange_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
@@ -177,23 +177,23 @@ namespace AndroidX.Camera.Video {
 			return cb_isQualitySupported_Landroidx_camera_video_Quality_Landroidx_camera_core_DynamicRange_;
 		}
 
-		static bool n_IsQualitySupported_Landroidx_camera_video_Quality_Landroidx_camera_core_DynamicRange_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
+		static bool n_IsQualitySupported_Landroidx_camera_video_Quality_Landroidx_camera_core_DynamicRange_ (IntPtr jnienv, IntPtr native__this, IntPtr native_quality, IntPtr native_dynamicRange)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Video.IVideoCapabilities> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			var p0 = global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Video.Quality> (native_p0, JniHandleOwnership.DoNotTransfer)!;
-			var p1 = global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Core.DynamicRange> (native_p1, JniHandleOwnership.DoNotTransfer)!;
-			return __this.IsQualitySupported (p0, p1);
+			var quality = global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Video.Quality> (native_quality, JniHandleOwnership.DoNotTransfer)!;
+			var dynamicRange = global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Core.DynamicRange> (native_dynamicRange, JniHandleOwnership.DoNotTransfer)!;
+			return __this.IsQualitySupported (quality, dynamicRange);
 		}
 #pragma warning restore 0169
 
 		IntPtr id_isQualitySupported_Landroidx_camera_video_Quality_Landroidx_camera_core_DynamicRange_;
-		public unsafe bool IsQualitySupported (global::AndroidX.Camera.Video.Quality p0, global::AndroidX.Camera.Core.DynamicRange p1)
+		public unsafe bool IsQualitySupported (global::AndroidX.Camera.Video.Quality quality, global::AndroidX.Camera.Core.DynamicRange dynamicRange)
 		{
 			if (id_isQualitySupported_Landroidx_camera_video_Quality_Landroidx_camera_core_DynamicRange_ == IntPtr.Zero)
 				id_isQualitySupported_Landroidx_camera_video_Quality_Landroidx_camera_core_DynamicRange_ = JNIEnv.GetMethodID (class_ref, "isQualitySupported", "(Landroidx/camera/video/Quality;Landroidx/camera/core/DynamicRange;)Z");
 			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : p0.Handle);
-			__args [1] = new JValue (p1 == null ? IntPtr.Zero : p1.Handle);
+			__args [0] = new JValue (quality == null ? IntPtr.Zero : quality.Handle);
+			__args [1] = new JValue (dynamicRange == null ? IntPtr.Zero : dynamicRange.Handle);
 			return JNIEnv.CallBooleanMethod (Handle, id_isQualitySupported_Landroidx_camera_video_Quality_Landroidx_camera_core_DynamicRange_, __args);
 		}
 

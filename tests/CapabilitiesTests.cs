@@ -19,13 +19,13 @@ namespace Tests {
 
 			public ICollection<DynamicRange> SupportedDynamicRanges => new [] { DynamicRange.Sdr };
 
-			public IList<Quality> GetSupportedQualities (DynamicRange p0)
+			public IList<Quality> GetSupportedQualities (DynamicRange dynamicRange)
 			{
-				Asked.Add (p0);
+				Asked.Add (dynamicRange);
 				return new [] { Quality.Sd, Quality.Uhd };
 			}
 
-			public bool IsQualitySupported (Quality p0, DynamicRange p1) => false;
+			public bool IsQualitySupported (Quality quality, DynamicRange dynamicRange) => false;
 		}
 
 		[Fact]
